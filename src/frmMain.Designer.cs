@@ -42,6 +42,9 @@ namespace FenneVex
 		private System.Windows.Forms.Button _btnPreview;
 		private System.Windows.Forms.ToolStripMenuItem _mnuSaveAs;
 		private System.Windows.Forms.ToolStripMenuItem _mnuSetConnType;
+		private System.Windows.Forms.ToolStripMenuItem _ComputerClockToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem _MeterClockToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem _SetMeterClockToComputerClockToolStripMenuItem;
 		public string strSetupType;
 		public string strAppDirectory;
 		//NOTE: The following procedure is required by the Windows Form Designer
@@ -67,6 +70,9 @@ namespace FenneVex
 			this.mnuCOMport4 = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuCOMport5 = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuCOMport6 = new System.Windows.Forms.ToolStripMenuItem();
+			this.ComputerClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.MeterClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.SetMeterClockToComputerClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.mnuSetConnType = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -157,6 +163,9 @@ namespace FenneVex
 			this.mnuSetup.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.mnuCheckMeterConnection,
 				this.SelectCOMPORTToolStripMenuItem,
+				this.ComputerClockToolStripMenuItem,
+				this.MeterClockToolStripMenuItem,
+				this.SetMeterClockToComputerClockToolStripMenuItem,
 				this.ToolStripSeparator2,
 				this.mnuSetConnType,
 				this.ToolStripSeparator1,
@@ -221,6 +230,24 @@ namespace FenneVex
 			this.mnuCOMport6.Name = "mnuCOMport6";
 			this.mnuCOMport6.Size = new System.Drawing.Size(114, 22);
 			this.mnuCOMport6.Text = "COM6";
+			//
+			//ComputerClockToolStripMenuItem
+			//
+			this.ComputerClockToolStripMenuItem.Name = "ComputerClockToolStripMenuItem";
+			this.ComputerClockToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
+			this.ComputerClockToolStripMenuItem.Text = "Computer Clock";
+			//
+			//MeterClockToolStripMenuItem
+			//
+			this.MeterClockToolStripMenuItem.Name = "MeterClockToolStripMenuItem";
+			this.MeterClockToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
+			this.MeterClockToolStripMenuItem.Text = "Meter Clock";
+			//
+			//SetMeterClockToComputerClockToolStripMenuItem
+			//
+			this.SetMeterClockToComputerClockToolStripMenuItem.Name = "SetMeterClockToComputerClockToolStripMenuItem";
+			this.SetMeterClockToComputerClockToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
+			this.SetMeterClockToComputerClockToolStripMenuItem.Text = "Set Meter Clock to Computer Clock";
 			//
 			//ToolStripSeparator2
 			//
@@ -775,5 +802,44 @@ namespace FenneVex
 			}
 		}
 		internal virtual System.Windows.Forms.ToolStripSeparator ToolStripSeparator1 { get; set; }
+		internal virtual System.Windows.Forms.ToolStripMenuItem ComputerClockToolStripMenuItem {
+			get { return _ComputerClockToolStripMenuItem; }
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				if (_ComputerClockToolStripMenuItem != null) {
+					_ComputerClockToolStripMenuItem.Click -= ComputerClockToolStripMenuItem_Click;
+				}
+				_ComputerClockToolStripMenuItem = value;
+				if (_ComputerClockToolStripMenuItem != null) {
+					_ComputerClockToolStripMenuItem.Click += ComputerClockToolStripMenuItem_Click;
+				}
+			}
+		}
+		internal virtual System.Windows.Forms.ToolStripMenuItem MeterClockToolStripMenuItem {
+			get { return _MeterClockToolStripMenuItem; }
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				if (_MeterClockToolStripMenuItem != null) {
+					_MeterClockToolStripMenuItem.Click -= MeterClockToolStripMenuItem_Click;
+				}
+				_MeterClockToolStripMenuItem = value;
+				if (_MeterClockToolStripMenuItem != null) {
+					_MeterClockToolStripMenuItem.Click += MeterClockToolStripMenuItem_Click;
+				}
+			}
+		}
+		internal virtual System.Windows.Forms.ToolStripMenuItem SetMeterClockToComputerClockToolStripMenuItem {
+			get { return _SetMeterClockToComputerClockToolStripMenuItem; }
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				if (_SetMeterClockToComputerClockToolStripMenuItem != null) {
+					_SetMeterClockToComputerClockToolStripMenuItem.Click -= SetMeterClockToComputerClockToolStripMenuItem_Click;
+				}
+				_SetMeterClockToComputerClockToolStripMenuItem = value;
+				if (_SetMeterClockToComputerClockToolStripMenuItem != null) {
+					_SetMeterClockToComputerClockToolStripMenuItem.Click += SetMeterClockToComputerClockToolStripMenuItem_Click;
+				}
+			}
+		}
 	}
 }

@@ -864,6 +864,7 @@ namespace FenneVex
 			HoldPort = Convert.ToString(ListBox1.Items[lastPort]);
 			COMPORTname = Convert.ToString(ListBox1.Items[lastPort]);
 			SerialPortmeterread.Close();
+			SerialPortmeterread.PortName = COMPORTname;
 			try {
 				//after the program finds the COM ports, this is the test
 				SerialPortmeterread.Open();
@@ -887,6 +888,8 @@ namespace FenneVex
 				HoldPort = Convert.ToString(ListBox1.Items[lastPort]);
 				COMPORTname = Convert.ToString(ListBox1.Items[lastPort]);
 				SerialPortmeterread.Close();
+				SerialPortmeterread.PortName = COMPORTname;
+				BlockError = 0;
 				try {
 					SerialPortmeterread.Open();
 				} catch (Exception ex) {
