@@ -903,12 +903,9 @@ namespace FenneVex
 					}
 				}
 				lastPort = lastPort - 1;
-				if (lastPort < 0) {
-					Interaction.MsgBox("Communication Error!" + "\r\n" + "Please check the Meter connection and verify COM Port setting." + "\r" + "Once the COM Port setting and Meter connection is verified, re-select the correct COM Port under the Setup menu.", MsgBoxStyle.OkOnly, null);
-					blnConnected = false;
-					return;
-				}
 			}
+			Interaction.MsgBox("Communication Error!" + "\r\n" + "Please check the Meter connection and verify COM Port setting." + "\r" + "Once the COM Port setting and Meter connection is verified, re-select the correct COM Port under the Setup menu.", MsgBoxStyle.OkOnly, null);
+			blnConnected = false;
 		}
 
 		/// <summary>

@@ -50,10 +50,23 @@ public class MeterTests : UiTest
 	[Fact]
 	public void FirstStartSearchesThePortsAndFindsTheMeter()
 	{
+		// A listed port that does not open, searched before the meter's: the search goes on.
+		File.Delete("/dev/ttyACM0");
+		symlink("/dev/no-such-port", "/dev/ttyACM0");
 		Meter("/dev/ttyUSB0", "--data " + SAMPLE);
 		frmMain form = null;
 		Assert.Equal(CONNECTED, Step(() => Start(""), Click("OK"), Do<frmMain>(f => form = f))[0]);
 		Assert.Equal(new[] { "There are 6 readings saved in the Database\rThere are 994 Database spaces available.  " }, Step(form.mnuCheckDBstatus.PerformClick, Click("OK")));
+		File.Delete("/dev/ttyACM0");
+	}
+
+	[Fact]
+	public void FirstStartWithNoMeterOnAnyPortGivesTheError()
+	{
+		SilentPort("/dev/ttyUSB0");
+		frmMain form = null;
+		Assert.StartsWith("Communication Error!\r\nPlease check the Meter connection", Step(() => Start(""), Click("OK"), Do<frmMain>(f => form = f))[0]);
+		Assert.Empty(Step(form.mnuCheckDBstatus.PerformClick));
 	}
 
 	[Fact]

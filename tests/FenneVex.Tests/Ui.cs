@@ -71,9 +71,9 @@ public abstract class UiTest : IDisposable
 	[DllImport("libc")] private static extern int unlockpt(int fd);
 	[DllImport("libc")] private static extern IntPtr ptsname(int fd);
 	[DllImport("libc")] private static extern int open(string path, int flags);
-	[DllImport("libc")] private static extern int symlink(string target, string link);
+	[DllImport("libc")] protected static extern int symlink(string target, string link);
 
-	/// <summary>A port that opens, with no meter on it.</summary>
+	/// <summary>A port that opens, with no meter on it: a name in the working directory, or a path.</summary>
 	protected void SilentPort(string port)
 	{
 		int far = posix_openpt(0x102);
