@@ -50,7 +50,7 @@ public class FileTests : UiTest
 	}
 
 	[Fact]
-	public void SaveAsOffersTheJobIDAndSaveWithNoFileOpenGoesToSaveAs()
+	public void SaveAsOffersTheJobIDAsTheFileName()
 	{
 		frmMain form = openFile(ReadingsFile("job7.rdg", "JOB-7", 2));
 		string offered = null;
@@ -58,16 +58,6 @@ public class FileTests : UiTest
 		Step(form.mnuSaveAs.PerformClick, FileName(copy, "Save", name => offered = name));
 		Assert.Equal("JOB-7", offered);
 		Assert.Equal(form.MainDisplay1.saveFiberReadings(), File.ReadAllText(copy));
-
-		// A new window holds readings but no open file: Save asks for a name.
-		string text = form.MainDisplay1.saveFiberReadings();
-		form.Dispose();
-		form = Start("COM1");
-		File.WriteAllText(Path.Combine(Dir, "x.rdg"), text);
-		form.MainDisplay1.loadSavedFiberReadings(Path.Combine(Dir, "x.rdg"));
-		string second = Path.Combine(Dir, "second.rdg");
-		Step(form.mnuSaveFile.PerformClick, FileName(second, "Save"));
-		Assert.Equal(text, File.ReadAllText(second));
 	}
 
 	[Fact]

@@ -80,7 +80,7 @@ public class MeterTests : UiTest
 		Assert.Equal("-3.10", form.MainDisplay1.lvReadings.Items[1].SubItems[4].Text);
 		Assert.True(form.btnPreview.Enabled && form.btnPrintReading.Enabled);
 
-		// A download is saved under a new name, and the close asks again.
+		// With no file open, Save asks for a name; the close asks again.
 		string path = Path.Combine(Dir, "download.rdg");
 		Step(form.mnuSaveFile.PerformClick, FileName(path, "Save"));
 		Assert.Equal(File.ReadAllLines(SAMPLE), File.ReadAllLines(path).Skip(3).Take(6));
