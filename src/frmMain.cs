@@ -1153,6 +1153,7 @@ namespace FenneVex
 			strMessage = "";
 			try {
 				if (PrintDialog1.ShowDialog() == DialogResult.OK) {
+					PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 					PrintDocument1.Print();
 				}
 			} catch (Exception ex2) {

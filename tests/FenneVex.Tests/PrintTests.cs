@@ -1,7 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
-using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -30,37 +31,40 @@ public class PrintTests : UiTest
 		}
 	}
 
+	/// <summary>Clicks Print Preview, waits until the preview is drawn, closes it and returns its number of pages.</summary>
+	private static int preview(frmMain form)
+	{
+		FieldInfo shown = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance);
+		int pages = 0;
+		Step(form.btnPreview.PerformClick, f => {
+			var infos = (PreviewPageInfo[])shown.GetValue(((PrintPreviewDialog)f).PrintPreviewControl);
+			if (infos == null) {
+				return false;
+			}
+			pages = infos.Length;
+			f.Close();
+			return true;
+		});
+		return pages;
+	}
+
 	[Fact]
 	public void PrintPreviewShowsTheReportPagesOfAllOrTheSelectedReadings()
 	{
 		frmMain form = openFile(80);
 		form.MainDisplay1.lvReadings.Items[4].Selected = true;
-		int pages = 0;
-		bool done = false;
-		form.PrintDocument1.BeginPrint += (s, e) => { pages = 0; done = false; };
-		form.PrintDocument1.PrintPage += (s, e) => pages++;
-		form.PrintDocument1.EndPrint += (s, e) => done = true;
-		Func<Form, bool> preview = f => {
-			if (!done) {
-				return false;
-			}
-			f.Close();
-			return true;
-		};
-
-		Step(form.btnPreview.PerformClick, preview);
-		Assert.Equal(1, pages);
+		Assert.Equal(1, preview(form));
 		Assert.Contains("5     12/01/2026  09:05:00  1310", form.rtbPrinting.Text);
 		Assert.DoesNotContain("09:06:00", form.rtbPrinting.Text);
 
 		form.chkPrintAll.Checked = true;
-		Step(form.btnPreview.PerformClick, preview);
+		int pages = preview(form);
 		Assert.True(pages > 1, pages + " pages");
 		Assert.Contains("80    12/01/2026  09:20:00  1550", form.rtbPrinting.Text);
 	}
 
 	[Fact]
-	public void PrintReportPrintsAllTheReadingsOverSeveralPages()
+	public void PrintReportBetweenTwoPreviewsPrintsAllTheReadingsOnceOverSeveralPages()
 	{
 		Directory.CreateDirectory(PDF);
 		foreach (string old in Directory.GetFiles(PDF, "*.pdf")) {
@@ -68,15 +72,19 @@ public class PrintTests : UiTest
 		}
 		frmMain form = openFile(80);
 		form.chkPrintAll.Checked = true;
+		int pages = preview(form);
 		Assert.Equal(new[] { "Print" }, Step(form.btnPrintReading.PerformClick, Click("OK")));
+		Assert.Equal(pages, preview(form));
 
-		string pdf = null;
-		for (int i = 0; i < 300 && pdf == null; i++) {
+		// Once no job waits for the printer, every printed page has landed.
+		string[] printed = { };
+		for (int i = 0; i < 300 && printed.Length == 0; i++) {
 			Thread.Sleep(100);
-			pdf = Directory.GetFiles(PDF, "*.pdf").FirstOrDefault();
+			if (run("lpstat", "-o") == "") {
+				printed = Directory.GetFiles(PDF, "*.pdf");
+			}
 		}
-		Assert.NotNull(pdf);
-		Thread.Sleep(1000);
+		string pdf = Assert.Single(printed);
 		string text = Regex.Replace(run("pdftotext", "-layout \"" + pdf + "\" -"), @"\s+", " ");
 		Assert.Contains("Company: Acme Fiber", text);
 		Assert.Contains("Job ID: JOB-9", text);
