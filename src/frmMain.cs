@@ -167,6 +167,8 @@ namespace FenneVex
 						try {
                             My.MyProject.Computer.FileSystem.WriteAllText(Fname, Data, false);
 							MainDisplay1.setChangesMade(false);
+							strOpenFilename = Fname;
+							blnDataDownload = false;
 						} catch (Exception ex) {
 							Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, " File Save Error");
 						}
@@ -198,9 +200,10 @@ namespace FenneVex
 				if (intResults == 6) {
 					saveReadingsAs();
 				} else {
-					// Declining clears the change flag so that the question is not asked again on
-					// close.
+					// Declining clears the change and download flags so that the question is not
+					// asked again on close.
 					MainDisplay1.setChangesMade(false);
+					blnDataDownload = false;
 				}
 			} else if (blnChangesMade) {
 				intResults = (int)Interaction.MsgBox(strMessage, (MsgBoxStyle)(MsgBoxStyle.YesNo), " Save Readings");
@@ -250,9 +253,14 @@ namespace FenneVex
 
 			Date1 = "";
 			Time1 = "";
-			SerialPortmeterread.Close();
-			SerialPortmeterread.PortName = COMPORTname;
-			SerialPortmeterread.Open();
+			try {
+				SerialPortmeterread.Close();
+				SerialPortmeterread.PortName = COMPORTname;
+				SerialPortmeterread.Open();
+			} catch (Exception ex) {
+				Interaction.MsgBox("Communication Error!\r\nRecheck the COM Port settings and try again.  ", MsgBoxStyle.Exclamation, " COM Port Error");
+				return;
+			}
 			SerialPortmeterread.Write("\"");
 
             // Busy-wait until the meter has queued exactly 11 reply bytes or 1000 ms of tick count
@@ -311,9 +319,14 @@ namespace FenneVex
 			int BytesIn = 0;
 
 			//ENTRY
-			SerialPortmeterread.Close();
-			SerialPortmeterread.PortName = COMPORTname;
-			SerialPortmeterread.Open();
+			try {
+				SerialPortmeterread.Close();
+				SerialPortmeterread.PortName = COMPORTname;
+				SerialPortmeterread.Open();
+			} catch (Exception ex) {
+				Interaction.MsgBox("Communication Error!\r\nRecheck the COM Port settings and try again.  ", MsgBoxStyle.Exclamation, " COM Port Error");
+				return;
+			}
 
 			// Send "%" to start the clock-setting exchange. The meter has to answer with "*"
 			// before any digit is sent.
@@ -602,9 +615,14 @@ namespace FenneVex
 				BytesIn = 0;
 				//*********************************************************
 				//If check for communication error between PC and Micrometer (like black screen)
-				SerialPortmeterread.Close();
-				SerialPortmeterread.PortName = COMPORTname;
-				SerialPortmeterread.Open();
+				try {
+					SerialPortmeterread.Close();
+					SerialPortmeterread.PortName = COMPORTname;
+					SerialPortmeterread.Open();
+				} catch (Exception ex) {
+					Interaction.MsgBox("Communication Error!\r\nRecheck the COM Port settings and try again.  ", MsgBoxStyle.Exclamation, " COM Port Error");
+					return;
+				}
 				SerialPortmeterread.Write("&");
 				//Required because the piece of hardware is inside the micrometer and is much slower than the rest of the micrometer
 				//So it actually has to wait until the loop has finished to recieve the data back and recieve all the data for the segment
@@ -737,6 +755,13 @@ namespace FenneVex
 			mnuSetup.Enabled = true;
 			mnuTestMode.Enabled = true;
 
+			if (e.Error != null) {
+				Interaction.MsgBox(e.Error.Message, MsgBoxStyle.Exclamation, " Download Error");
+				btnPreview.Enabled = false;
+				btnPrintReading.Enabled = false;
+				return;
+			}
+
 			// Parse Strings into an array
 			string[] strMeterDataz = Strings.Split(strMeterData, "\r\n", -1, CompareMethod.Binary);
 			//verifyDownload Routine :
@@ -813,6 +838,7 @@ namespace FenneVex
 				SerialPortmeterread.Open();
 			} catch (Exception ex) {
 				Interaction.MsgBox("Communication Error!\r\nRecheck the COM Port settings and try again.  ", MsgBoxStyle.Exclamation, " COM Port Error");
+				blnConnected = false;
 				return;
 			}
 
@@ -1206,8 +1232,8 @@ namespace FenneVex
 			// Page size and margins are also in hundredths of an inch. Letter portrait at these
 			// margins gives a height of 1100 - 120 - 50 = 930.
 			workHeight = pageSettings.PaperSize.Height - pageSettings.Margins.Top - pageSettings.Margins.Bottom;
-			// Only the left margin is taken off the width.
-			workWidth = pageSettings.PaperSize.Width - pageSettings.Margins.Left;
+			// Both margins are taken off the width.
+			workWidth = pageSettings.PaperSize.Width - pageSettings.Margins.Left - pageSettings.Margins.Right;
 
 			int tabstop = 60;
 			int startYOffset = 130;
@@ -1241,7 +1267,7 @@ namespace FenneVex
                 strFormat.Trimming = System.Drawing.StringTrimming.EllipsisWord;
                 // Page state is kept in m_firstLineOnPage between PrintPage calls, because each
                 // call draws one page.
-                for (count = m_firstLineOnPage; count <= Math.Min(m_firstLineOnPage + maxLines, rtbPrinting.Lines.Length - 1); count += 1)
+                for (count = m_firstLineOnPage; count <= Math.Min(m_firstLineOnPage + maxLines - 1, rtbPrinting.Lines.Length - 1); count += 1)
                 {
                     //Print each line of the file.
                     e.Graphics.DrawString(rtbPrinting.Lines[count], printFont, Brushes.Black, new RectangleF(tabstop, startYOffset + printFont.Height * (count - m_firstLineOnPage), workWidth, printFont.Height), strFormat);
@@ -1271,6 +1297,8 @@ namespace FenneVex
 
                 Font smallerFont = new Font("Microsoft San Serif", 14, FontStyle.Regular);
                 e.Graphics.DrawString("Cable Plant Reporter", smallerFont, Brushes.Black, 500, 56);
+                myFont.Dispose();
+                smallerFont.Dispose();
 
                 // Method will Fit the to the Current Setting Print Area
                 strFormat = new StringFormat(StringFormatFlags.LineLimit);
@@ -1315,6 +1343,8 @@ namespace FenneVex
                     m_firstCharOnPage = 0;
                 }
             }
+			strFormat.Dispose();
+			printFont.Dispose();
 		}
 
 		/// <summary>

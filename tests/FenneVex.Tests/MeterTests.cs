@@ -25,6 +25,9 @@ public class MeterTests : UiTest
 	{
 		SilentPort("COM3");
 		frmMain form = connected("--data " + SAMPLE);
+		// A port that no longer opens: Check Database Status says so.
+		File.Delete(Path.Combine(Dir, "COM1"));
+		Assert.Equal(new[] { NO_PORT }, Step(form.mnuCheckDBstatus.PerformClick, Click("OK")));
 		form.Dispose();
 		form = Start("COM3");
 		Assert.Equal(new[] { NO_METER }, Step(form.mnuCheckMeterConnection.PerformClick, Click("OK")));
@@ -80,11 +83,11 @@ public class MeterTests : UiTest
 		Assert.Equal("-3.10", form.MainDisplay1.lvReadings.Items[1].SubItems[4].Text);
 		Assert.True(form.btnPreview.Enabled && form.btnPrintReading.Enabled);
 
-		// With no file open, Save asks for a name; the close asks again.
+		// With no file open, Save asks for a name; once saved, the close asks nothing.
 		string path = Path.Combine(Dir, "download.rdg");
 		Step(form.mnuSaveFile.PerformClick, FileName(path, "Save"));
 		Assert.Equal(File.ReadAllLines(SAMPLE), File.ReadAllLines(path).Skip(3).Take(6));
-		Assert.Equal(new[] { "Changes have Not been Saved! Would you like to Save?   ", "Save As" }, Step(form.Close, Click("Yes"), Click("Cancel")));
+		Assert.Empty(Step(form.Close));
 	}
 
 	[Fact]
@@ -124,5 +127,10 @@ public class MeterTests : UiTest
 		DateTime now = DateTime.Now;
 		Assert.Equal("Time and Date in meter now set to " + now.ToString("HH:mm MM/dd"), ask(form.SetMeterClockToComputerClockToolStripMenuItem.PerformClick));
 		Assert.Equal("Current Time in Meter \rTime   " + now.ToString("HH:mm") + "\rDate   " + now.ToString("dd-MM"), ask(form.MeterClockToolStripMenuItem.PerformClick));
+
+		// On a port that does not open, both meter clock items say so.
+		ask(form.mnuCOMport4.PerformClick);
+		Assert.Equal(NO_PORT, ask(form.MeterClockToolStripMenuItem.PerformClick));
+		Assert.Equal(NO_PORT, ask(form.SetMeterClockToComputerClockToolStripMenuItem.PerformClick));
 	}
 }

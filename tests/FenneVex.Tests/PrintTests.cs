@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
@@ -32,7 +33,7 @@ public class PrintTests : UiTest
 	}
 
 	/// <summary>Clicks Print Preview, waits until the preview is drawn, closes it and returns its number of pages.</summary>
-	private static int preview(frmMain form)
+	private static int preview(frmMain form, Action<Bitmap> firstPage = null)
 	{
 		FieldInfo shown = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance);
 		int pages = 0;
@@ -42,6 +43,7 @@ public class PrintTests : UiTest
 				return false;
 			}
 			pages = infos.Length;
+			firstPage?.Invoke((Bitmap)infos[0].Image);
 			f.Close();
 			return true;
 		});
@@ -61,6 +63,21 @@ public class PrintTests : UiTest
 		int pages = preview(form);
 		Assert.True(pages > 1, pages + " pages");
 		Assert.Contains("80    12/01/2026  09:20:00  1550", form.rtbPrinting.Text);
+
+		// A job ID too long for a line wraps inside the paper: its ink reaches the last 12% of the
+		// page's width but not the last 4%.
+		form.MainDisplay1.txtJobID.Text = new string('W', 150);
+		var ink = new int[2];
+		preview(form, page => {
+			for (int x = page.Width * 88 / 100; x < page.Width; x++) {
+				for (int y = 0; y < page.Height; y++) {
+					Color pixel = page.GetPixel(x, y);
+					ink[x < page.Width * 96 / 100 ? 0 : 1] += pixel.A > 128 && pixel.GetBrightness() < 0.5f ? 1 : 0;
+				}
+			}
+		});
+		Assert.True(ink[0] > 0);
+		Assert.Equal(0, ink[1]);
 	}
 
 	[Fact]
