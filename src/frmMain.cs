@@ -52,13 +52,13 @@ namespace FenneVex
 			mnuBuildVersion.Text = "Build Version : 11.12.13";
 			strAppDirectory = My.MyProject.Computer.FileSystem.CurrentDirectory;
 			rtbPrinting.Visible = false;
-			MainDisplay1.loadUserInformation((string)My.MySettingsProperty.Settings.companyName, (string)My.MySettingsProperty.Settings.companyPhone, (string)My.MySettingsProperty.Settings.userName);
+			MainDisplay1.loadUserInformation(My.MySettingsProperty.Settings.companyName, My.MySettingsProperty.Settings.companyPhone, My.MySettingsProperty.Settings.userName);
 			MainDisplay1.initConnTypes();
 			try {
-                COMPORTname = (string)My.MySettingsProperty.Settings.COMport;
+                COMPORTname = My.MySettingsProperty.Settings.COMport;
                 // A saved port is reused without probing. Only an empty setting triggers the
                 // search in SetSerialPort.
-                if (!string.IsNullOrEmpty((string)My.MySettingsProperty.Settings.COMport)) {
+                if (!string.IsNullOrEmpty(My.MySettingsProperty.Settings.COMport)) {
 					SelectCOMPORTToolStripMenuItem.Text = "Select COM Port (" + COMPORTname + ")";
 				} else {
 					SetSerialPort();
@@ -88,20 +88,19 @@ namespace FenneVex
 		private void frmMain_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			bool blnChangesMade;
-			int intResults;
+			MsgBoxResult msgResults;
 			string strMessage = "Changes have Not been Saved! Would you like to Save?   ";
 
-			blnChangesMade = (bool)MainDisplay1.getChangesMade();
+			blnChangesMade = MainDisplay1.getChangesMade();
 
 			if (blnDataDownload) {
-				intResults = (int)Interaction.MsgBox(strMessage, (MsgBoxStyle)(MsgBoxStyle.YesNo), " Save Readings");
-				// 6 is the Yes result of a VB message box.
-				if (intResults == 6) {
+				msgResults = Interaction.MsgBox(strMessage, MsgBoxStyle.YesNo, " Save Readings");
+				if (msgResults == MsgBoxResult.Yes) {
 					saveReadingsAs();
 				}
 			} else if (blnChangesMade) {
-				intResults = (int)Interaction.MsgBox(strMessage, (MsgBoxStyle)(MsgBoxStyle.YesNo), " Save Readings");
-				if (intResults == 6) {
+				msgResults = Interaction.MsgBox(strMessage, MsgBoxStyle.YesNo, " Save Readings");
+				if (msgResults == MsgBoxResult.Yes) {
 					saveReadings();
 				}
 			}
@@ -117,7 +116,7 @@ namespace FenneVex
 			string Data = "";
 			string Fname = "";
 
-			Data = Convert.ToString(MainDisplay1.saveFiberReadings());
+			Data = MainDisplay1.saveFiberReadings();
 			// saveFiberReadings returns "EMPTY" when there is nothing to save, and then no file is
 			// written.
 			if (Data != "EMPTY") {
@@ -158,9 +157,9 @@ namespace FenneVex
 			string Data = "";
 			string Fname = "";
 
-			SaveFileDialog1.FileName = Convert.ToString(MainDisplay1.getJobID());
+			SaveFileDialog1.FileName = MainDisplay1.getJobID();
 			if (SaveFileDialog1.ShowDialog() != DialogResult.Cancel) {
-				Data = Convert.ToString(MainDisplay1.saveFiberReadings());
+				Data = MainDisplay1.saveFiberReadings();
 				if (Data != "EMPTY") {
 					Fname = SaveFileDialog1.FileName;
 					if (SaveFileDialog1.FileName != "") {
@@ -191,13 +190,13 @@ namespace FenneVex
 		private void mnuOpenFile_Click(System.Object sender, System.EventArgs e)
 		{
 			bool blnChangesMade;
-			int intResults;
+			MsgBoxResult msgResults;
 			string strMessage = "Database has Not been Saved! Would you like to Save?   " + "\r\n" + "Proceed to Open after the file has been saved.";
 
-			blnChangesMade = (bool)MainDisplay1.getChangesMade();
+			blnChangesMade = MainDisplay1.getChangesMade();
 			if (blnDataDownload) {
-				intResults = (int)Interaction.MsgBox(strMessage, (MsgBoxStyle)(MsgBoxStyle.YesNo), " Save Readings");
-				if (intResults == 6) {
+				msgResults = Interaction.MsgBox(strMessage, MsgBoxStyle.YesNo, " Save Readings");
+				if (msgResults == MsgBoxResult.Yes) {
 					saveReadingsAs();
 				} else {
 					// Declining clears the change and download flags so that the question is not
@@ -206,8 +205,8 @@ namespace FenneVex
 					blnDataDownload = false;
 				}
 			} else if (blnChangesMade) {
-				intResults = (int)Interaction.MsgBox(strMessage, (MsgBoxStyle)(MsgBoxStyle.YesNo), " Save Readings");
-				if (intResults == 6) {
+				msgResults = Interaction.MsgBox(strMessage, MsgBoxStyle.YesNo, " Save Readings");
+				if (msgResults == MsgBoxResult.Yes) {
 					saveReadings();
 				} else {
 					MainDisplay1.setChangesMade(false);
@@ -765,7 +764,7 @@ namespace FenneVex
 			// Parse Strings into an array
 			string[] strMeterDataz = Strings.Split(strMeterData, "\r\n", -1, CompareMethod.Binary);
 			//verifyDownload Routine :
-			int intUploadCount = Convert.ToInt32(verifyDownload(strMeterData));
+			int intUploadCount = verifyDownload(strMeterData);
 			// The download counts as good only when the record count from the "&" reply equals the
 			// number of lines between START and END.
 			if (intDownloadCount == intUploadCount) {
@@ -797,7 +796,7 @@ namespace FenneVex
 			strMeterData = "";
 		}
 
-		private object verifyDownload(string strMeterData)
+		private int verifyDownload(string strMeterData)
 		{
 			// This local shadows the form field of the same name. Here it only means "START has
 			// been seen".
@@ -868,10 +867,10 @@ namespace FenneVex
 			// The flag is set before probing. Only the path where every port fails clears it
 			// again.
 			blnConnected = true;
-			System.Int32 BlockError;
+			int BlockError;
 			string HoldPort;
 			int lastPort;
-			object MeterREAD = "";
+			string MeterREAD = "";
 
 			//* Gets the list of serial ports in the Computer.
 			HoldPort = "";
@@ -903,7 +902,7 @@ namespace FenneVex
 				// above it only tests that the port can be opened.
 				MeterREAD = CheckMeter();
 				//this coding is if the comport was setup and the meter was still connected
-				if (Convert.ToString(MeterREAD) == "$") {
+				if (MeterREAD == "$") {
 					Interaction.MsgBox(" Meter is connected!  ", MsgBoxStyle.Information, " Meter Status");
 					return;
 				}
@@ -923,7 +922,7 @@ namespace FenneVex
 				}
 				if (BlockError == 0) {
 					MeterREAD = CheckMeter();
-					if (Convert.ToString(MeterREAD) == "$") {
+					if (MeterREAD == "$") {
 						Interaction.MsgBox(" Meter is connected!  ", MsgBoxStyle.Information, " Meter Status");
 						return;
 					}
@@ -943,7 +942,7 @@ namespace FenneVex
 		/// <returns></returns>
 		private string CheckMeter()
 		{
-			System.Int32 BlockError = 0;
+			int BlockError = 0;
 			int BytesIn = 0;
 			string MeterREAD = "";
 			int Counter;
@@ -1132,7 +1131,7 @@ namespace FenneVex
 			My.MyProject.Forms.frmUserInfo.ShowDialog();
 			// The company and user fields are reloaded after the dialog closes so that the display
 			// picks up whatever was edited.
-			MainDisplay1.loadUserInformation((string)My.MySettingsProperty.Settings.companyName, (string)My.MySettingsProperty.Settings.companyPhone, (string)My.MySettingsProperty.Settings.userName);
+			MainDisplay1.loadUserInformation(My.MySettingsProperty.Settings.companyName, My.MySettingsProperty.Settings.companyPhone, My.MySettingsProperty.Settings.userName);
 		}
 
 		private void checkMeterStatus()
@@ -1169,9 +1168,9 @@ namespace FenneVex
 			string strMessage = "";
 			//retrieve data from MainDisplay
 			if (!chkPrintAll.Checked) {
-				strMessage = Convert.ToString(MainDisplay1.collectAllReadings(""));
+				strMessage = MainDisplay1.collectAllReadings("");
 			} else {
-				strMessage = Convert.ToString(MainDisplay1.collectAllReadings("ALL"));
+				strMessage = MainDisplay1.collectAllReadings("ALL");
 			}
 			// PrintDocument1_PrintPage reads the report text from this hidden box, so it must be
 			// filled before Print or the preview starts.
@@ -1191,9 +1190,9 @@ namespace FenneVex
 		{
 			string strMessage = "";
 			if (!chkPrintAll.Checked) {
-				strMessage = Convert.ToString(MainDisplay1.collectAllReadings(""));
+				strMessage = MainDisplay1.collectAllReadings("");
 			} else {
-				strMessage = Convert.ToString(MainDisplay1.collectAllReadings("ALL"));
+				strMessage = MainDisplay1.collectAllReadings("ALL");
 			}
 			rtbPrinting.Text = strMessage;
 			strMessage = "";
@@ -1254,7 +1253,7 @@ namespace FenneVex
 			}
 
 			//Calculate Max Lines, assumes Landscape and Portrait Orientation is correct
-			maxLines = Convert.ToInt32(System.Math.Round(System.Math.Round(workHeight / (double)printFont.Height)));
+			maxLines = Convert.ToInt32(System.Math.Round(workHeight / (double)printFont.Height));
 
 			// Print each line of the file.
 			System.Drawing.RectangleF layoutArea = new System.Drawing.RectangleF(tabstop, startYOffset, workWidth, workHeight);
