@@ -114,7 +114,6 @@ namespace FenneVex
 		private void saveReadings()
 		{
 			string Data = "";
-			string Fname = "";
 
 			Data = MainDisplay1.saveFiberReadings();
 			// saveFiberReadings returns "EMPTY" when there is nothing to save, and then no file is
@@ -245,13 +244,13 @@ namespace FenneVex
 			//RETURNS HH:MM - MM:DD
 			string strTime;
 			int Counter;
-			string Market = "";
+			string strReply = "";
 			int BytesIn = 0;
-			string Date1;
-			string Time1;
+			string strDay;
+			string strMonth;
 
-			Date1 = "";
-			Time1 = "";
+			strDay = "";
+			strMonth = "";
 			try {
 				SerialPortmeterread.Close();
 				SerialPortmeterread.PortName = COMPORTname;
@@ -270,14 +269,14 @@ namespace FenneVex
 				Interaction.MsgBox("      Meter Communication Error", MsgBoxStyle.OkOnly, null);
 			}
 			if (BytesIn == 11) {
-				Market += SerialPortmeterread.ReadExisting();
+				strReply += SerialPortmeterread.ReadExisting();
 				SerialPortmeterread.Close();
 				// The 11-character reply is cut up by 1-based position: characters 1-5 are the
 				// time, 7-8 and 10-11 are the two date fields.
-				strTime = Strings.Mid(Market, 1, 5);
-				Time1 = Strings.Mid(Market, 7, 2);
-				Date1 = Strings.Mid(Market, 10, 2);
-				Interaction.MsgBox("Current Time in Meter " + "\r" + "Time   " + strTime + "\r" + "Date   " + Date1 + "-" + Time1, MsgBoxStyle.OkOnly, null);
+				strTime = Strings.Mid(strReply, 1, 5);
+				strMonth = Strings.Mid(strReply, 7, 2);
+				strDay = Strings.Mid(strReply, 10, 2);
+				Interaction.MsgBox("Current Time in Meter " + "\r" + "Time   " + strTime + "\r" + "Date   " + strDay + "-" + strMonth, MsgBoxStyle.OkOnly, null);
 			}
 			SerialPortmeterread.Close();
 		}
@@ -297,7 +296,6 @@ namespace FenneVex
 			string strMonthSecond;
 			string strDateFirst;
 			string strDateSecond;
-			string Market;
 			string Clockin;
 			int Counter;
 			DateTime currentTime = DateTime.Now;
@@ -311,10 +309,7 @@ namespace FenneVex
 			strMonthSecond = Strings.Mid(Strings.Format(currentTime, "MM"), 2, 1);
 			strDateFirst = Strings.Mid(Strings.Format(currentTime, "dd"), 1, 1);
 			strDateSecond = Strings.Mid(Strings.Format(currentTime, "dd"), 2, 1);
-			Market = "%";
 			Clockin = "";
-			string Date1 = "";
-			string Time1 = "";
 			int BytesIn = 0;
 
 			//ENTRY
@@ -329,7 +324,7 @@ namespace FenneVex
 
 			// Send "%" to start the clock-setting exchange. The meter has to answer with "*"
 			// before any digit is sent.
-			SerialPortmeterread.Write(Market);
+			SerialPortmeterread.Write("%");
 			Counter = My.MyProject.Computer.Clock.TickCount;
 			for (; !(BytesIn == 1 || (My.MyProject.Computer.Clock.TickCount > (Counter + 1000))); BytesIn = SerialPortmeterread.BytesToRead) { }
 			if (BytesIn == 0) {
@@ -762,7 +757,7 @@ namespace FenneVex
 			}
 
 			// Parse Strings into an array
-			string[] strMeterDataz = Strings.Split(strMeterData, "\r\n", -1, CompareMethod.Binary);
+			string[] strMeterLines = Strings.Split(strMeterData, "\r\n", -1, CompareMethod.Binary);
 			//verifyDownload Routine :
 			int intUploadCount = verifyDownload(strMeterData);
 			// The download counts as good only when the record count from the "&" reply equals the
@@ -774,7 +769,7 @@ namespace FenneVex
 					}
 					// Index 3 needs at least four CRLF-separated lines. A fourth line of "END"
 					// means the dump has no readings, so nothing is loaded.
-					if (strMeterDataz[3] != "END") {
+					if (strMeterLines[3] != "END") {
 						MainDisplay1.loadMeterData(strMeterData);
 						// This flag makes closing or opening a file offer Save As instead of
 						// overwriting the open file.
@@ -798,24 +793,22 @@ namespace FenneVex
 
 		private int verifyDownload(string strMeterData)
 		{
-			// This local shadows the form field of the same name. Here it only means "START has
-			// been seen".
-			bool blnDataDownload;
+			bool blnStartFound;
 			int Counter;
-			string[] strMeterDataz = Strings.Split(strMeterData, "\r\n", -1, CompareMethod.Binary);
+			string[] strMeterLines = Strings.Split(strMeterData, "\r\n", -1, CompareMethod.Binary);
 			Counter = 0;
-			blnDataDownload = false;
+			blnStartFound = false;
 
 			// Counts the lines after the START line and before END. For example,
 			// "A\r\nSTART\r\nx\r\ny\r\nEND" gives 2. With no START the count is 0.
-			for (int i = 0; i <= strMeterDataz.Length - 1; i++) {
-				if (strMeterDataz[i] == "END")
+			for (int i = 0; i <= strMeterLines.Length - 1; i++) {
+				if (strMeterLines[i] == "END")
 					break;
-				if (blnDataDownload) {
+				if (blnStartFound) {
 					Counter++;
 				}
-				if (strMeterDataz[i] == "START") {
-					blnDataDownload = true;
+				if (strMeterLines[i] == "START") {
+					blnStartFound = true;
 				}
 			}
 			return Counter;
@@ -868,12 +861,10 @@ namespace FenneVex
 			// again.
 			blnConnected = true;
 			int BlockError;
-			string HoldPort;
 			int lastPort;
 			string MeterREAD = "";
 
 			//* Gets the list of serial ports in the Computer.
-			HoldPort = "";
 			BlockError = 0;
 			lastPort = 0;
 
@@ -886,7 +877,6 @@ namespace FenneVex
 			// The probe starts at the last listed port and works downward. With no ports the index
 			// is -1 and throws, which the catch in the Load handler reports as "COM Ports not
 			// available".
-			HoldPort = Convert.ToString(ListBox1.Items[lastPort]);
 			COMPORTname = Convert.ToString(ListBox1.Items[lastPort]);
 			SerialPortmeterread.Close();
 			SerialPortmeterread.PortName = COMPORTname;
@@ -910,7 +900,6 @@ namespace FenneVex
 
 			lastPort = lastPort - 1;
 			while (lastPort >= 0) {
-				HoldPort = Convert.ToString(ListBox1.Items[lastPort]);
 				COMPORTname = Convert.ToString(ListBox1.Items[lastPort]);
 				SerialPortmeterread.Close();
 				SerialPortmeterread.PortName = COMPORTname;
@@ -973,7 +962,7 @@ namespace FenneVex
 		private void checkMeterDataOutput()
 		{
 			int BytesIn = 0;
-			string strMarketinMeter = "";
+			string strMeterReply = "";
 			int Counter;
 			SerialPortmeterread.Close();
 			SerialPortmeterread.PortName = COMPORTname;
@@ -991,12 +980,12 @@ namespace FenneVex
 			if (BytesIn == 0) {
 				Interaction.MsgBox("Communication Error!\r\nRecheck the connections and try again.  ", MsgBoxStyle.Exclamation, " Meter Status");
 			} else {
-				strMarketinMeter += SerialPortmeterread.ReadExisting();
+				strMeterReply += SerialPortmeterread.ReadExisting();
 				// "~" is the meter's reply when it is not in test mode.
-				if (strMarketinMeter == "~") {
+				if (strMeterReply == "~") {
 					Interaction.MsgBox(" Make sure the Meter is in Test Mode!  ", MsgBoxStyle.Information, " Meter Status");
 				} else {
-					Interaction.MsgBox("Meter Data " + strMarketinMeter, MsgBoxStyle.OkOnly, null);
+					Interaction.MsgBox("Meter Data " + strMeterReply, MsgBoxStyle.OkOnly, null);
 				}
 			}
 			SerialPortmeterread.Close();
@@ -1008,7 +997,7 @@ namespace FenneVex
 		private void changeMeterWavelength()
 		{
 			int BytesIn = 0;
-			string strMarketinMeter = "";
+			string strMeterReply = "";
 			int Counter;
 			SerialPortmeterread.Close();
 			SerialPortmeterread.PortName = COMPORTname;
@@ -1022,11 +1011,11 @@ namespace FenneVex
 			SerialPortmeterread.Write(")");
 			for (Counter = My.MyProject.Computer.Clock.TickCount; !(BytesIn == 1 || (My.MyProject.Computer.Clock.TickCount > (Counter + 1000))); BytesIn = SerialPortmeterread.BytesToRead) { }
 
-			strMarketinMeter += SerialPortmeterread.ReadExisting();
-			if (strMarketinMeter == "") {
+			strMeterReply += SerialPortmeterread.ReadExisting();
+			if (strMeterReply == "") {
 				//check for communication error
 				Interaction.MsgBox("Communication Error!\r\nRecheck the connections and try again.  ", MsgBoxStyle.Exclamation, " Meter Status");
-			} else if (strMarketinMeter == "[") {
+			} else if (strMeterReply == "[") {
 				Interaction.MsgBox("Wavelength has been changed!  ", MsgBoxStyle.Information, " Meter Status");
 			} else {
 				Interaction.MsgBox("Make sure the Meter is in Test Mode!  ", MsgBoxStyle.Information, " Meter Status");
@@ -1037,7 +1026,7 @@ namespace FenneVex
 		private void changeMeterMode()
 		{
 			int BytesIn = 0;
-			string strMarketinMeter = "";
+			string strMeterReply = "";
 			int Counter;
 			SerialPortmeterread.Close();
 			SerialPortmeterread.PortName = COMPORTname;
@@ -1051,11 +1040,11 @@ namespace FenneVex
 			SerialPortmeterread.Write("*");
 			for (Counter = My.MyProject.Computer.Clock.TickCount; !(BytesIn == 1 || (My.MyProject.Computer.Clock.TickCount > (Counter + 1000))); BytesIn = SerialPortmeterread.BytesToRead) { }
 
-			strMarketinMeter += SerialPortmeterread.ReadExisting();
-			if (strMarketinMeter == "") {
+			strMeterReply += SerialPortmeterread.ReadExisting();
+			if (strMeterReply == "") {
 				//check for communication error
 				Interaction.MsgBox("Communication Error!\r\nRecheck the connections and try again.  ", MsgBoxStyle.Exclamation, " Meter Status");
-			} else if (strMarketinMeter == "]") {
+			} else if (strMeterReply == "]") {
 				Interaction.MsgBox("Unit of Measurement has been changed!  ", MsgBoxStyle.Information, " Meter Status");
 			} else {
 				Interaction.MsgBox("Make sure the Meter is in Test Mode!  ", MsgBoxStyle.Information, " Meter Status");
@@ -1069,7 +1058,7 @@ namespace FenneVex
 		private void zeroMeterMode()
 		{
 			int BytesIn = 0;
-			string strMarketinMeter = "";
+			string strMeterReply = "";
 			int Counter;
 			SerialPortmeterread.Close();
 			SerialPortmeterread.PortName = COMPORTname;
@@ -1083,13 +1072,13 @@ namespace FenneVex
 			SerialPortmeterread.Write("+");
 			for (Counter = My.MyProject.Computer.Clock.TickCount; !(BytesIn == 1 || (My.MyProject.Computer.Clock.TickCount > (Counter + 1000))); BytesIn = SerialPortmeterread.BytesToRead) { }
 
-			strMarketinMeter += SerialPortmeterread.ReadExisting();
-			if (strMarketinMeter == "") {
+			strMeterReply += SerialPortmeterread.ReadExisting();
+			if (strMeterReply == "") {
 				//check for communication error
 				Interaction.MsgBox("Communication Error!\r\nRecheck the connections and try again.  ", MsgBoxStyle.Exclamation, " Meter Status");
-			} else if (strMarketinMeter == "{") {
+			} else if (strMeterReply == "{") {
 				Interaction.MsgBox("Wavelength has been zeroed out!  ", MsgBoxStyle.Information, " Meter Status");
-			} else if ((strMarketinMeter == "}")) {
+			} else if (strMeterReply == "}") {
 				//check to make sure meter is set to DB
 				Interaction.MsgBox("Meter Not in DB Mode!  ", MsgBoxStyle.Exclamation, " Meter Status");
 			} else {
