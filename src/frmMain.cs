@@ -1280,10 +1280,10 @@ namespace FenneVex
             else
             {
                 //Set Title and Company Name Details
-                Font myFont = new Font("Microsoft San Serif", 18, FontStyle.Bold);
+                Font myFont = new Font("Microsoft Sans Serif", 18, FontStyle.Bold);
                 e.Graphics.DrawString("Brightline Optics", myFont, Brushes.Black, 140, 50);
 
-                Font smallerFont = new Font("Microsoft San Serif", 14, FontStyle.Regular);
+                Font smallerFont = new Font("Microsoft Sans Serif", 14, FontStyle.Regular);
                 e.Graphics.DrawString("Cable Plant Reporter", smallerFont, Brushes.Black, 500, 56);
                 myFont.Dispose();
                 smallerFont.Dispose();
